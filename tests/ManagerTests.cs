@@ -26,13 +26,12 @@ public class ManagerTests
             new GameObject("FadeManager").AddComponent<FadeManager>(),
         };
         Engine.AwakeAll();
-        Engine.Frame();
+        Play.Do("wait 0");
         Assert.All(copies, c => Assert.True(c == null));
-        UnityEngine.SceneManagement.SceneManager.LoadScene("ending1");
-        Engine.Frame();
+        Play.Do("load ending1");
         Assert.Equal(first, new Object[] { GdManager.Instance, FlagManager.Instance, AudioManager.Instance, FadeManager.Instance });
         Assert.All(first, m => Assert.True(m != null));
-        Assert.Null(Object.FindObjectOfType(typeof(Moves)));
+        Assert.Null(Play.Find<Moves>());
     }
 
     [Fact]
@@ -40,12 +39,12 @@ public class ManagerTests
     {
         Play.Begin();
         Play.Flags[7] = Play.Flags[119] = true;
-        ((Moves)Object.FindObjectOfType(typeof(Moves))).Save();
+        Play.Do("Moves.Save");
         Assert.Equal(1, PlayerPrefs.GetInt("flag119", -1));
         Assert.Equal(0, PlayerPrefs.GetInt("flag152", -1));
 
         Object.Destroy(FlagManager.Instance.gameObject);
-        Engine.Frame();
+        Play.Do("wait 0");
         new GameObject("FlagManager").AddComponent<FlagManager>();
         Engine.AwakeAll();
         Assert.Equal(new[] { 7, 119 }, Enumerable.Range(0, 153).Where(i => Play.Flags[i]));
@@ -65,13 +64,13 @@ public class ManagerTests
     {
         Play.Begin();
         FadeManager.Instance.LoadLevel("ending1", 1f);
-        Play.Wait(0.5f);
-        Assert.Null(Play.loaded);
+        Play.Do("wait 0.5");
+        Assert.Equal("game", Program.scene);
         Assert.InRange(FadeManager.Instance.fadeAlpha, 0.45f, 0.55f);
-        Play.Wait(0.5f);
-        Assert.Equal("ending1", Play.loaded);
+        Play.Do("wait 0.5");
+        Assert.Equal("ending1", Program.scene);
         Assert.Equal(1f, FadeManager.Instance.fadeAlpha);
-        Play.Wait(1f);
+        Play.Do("wait 1");
         Assert.Equal(0f, FadeManager.Instance.fadeAlpha);
     }
 }

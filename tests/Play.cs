@@ -1,45 +1,49 @@
 using System;
 using System.Linq;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // Engine state is static: one test at a time, each from a clean scene.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+/// <summary>The game as the start runs it, with a clean engine and ad stand-in for each test.</summary>
 static class Play
 {
-    public static string loaded;
-
-    /// <summary>A clean engine, then setup, then the managers and the game scene's Moves, awake and started.</summary>
     public static void Begin(Action setup = null)
     {
         Engine.Reset();
+        MobileAds.requests.Clear();
+        MobileAds.noFill = false;
         setup?.Invoke();
-        Engine.LoadSceneContent = scene => loaded = scene;
-        new GameObject("GdManager").AddComponent<GdManager>();
-        new GameObject("FlagManager").AddComponent<FlagManager>();
-        var audio = new GameObject("AudioManager").AddComponent<AudioManager>();
-        for (int i = 0; i < audio.se.Length; i++)
-        {
-            audio.se[i] = new AudioClip { name = "se" + i };
-        }
-        new GameObject("FadeManager").AddComponent<FadeManager>();
-        new GameObject("Moves").AddComponent<Moves>();
-        Engine.AwakeAll();
-        Engine.Frame();
+        Program.Begin();
+        Sounds();
     }
 
     public static bool[] Flags => FlagManager.Instance.flags;
 
-    public static void Wait(float seconds)
+    /// <summary>Lines of input, as the player types them to the start.</summary>
+    public static void Do(params string[] lines)
     {
-        for (int i = 0; i < Math.Round(seconds / Engine.FrameTime); i++)
+        foreach (var line in lines)
         {
-            Engine.Frame();
+            Assert.Null(Program.Command(line));
         }
     }
 
-    /// <summary>The numbers of the sound effects played so far.</summary>
-    public static int[] Sounds() =>
-        AudioManager.Instance.GetComponent<AudioSource>().played.Select(c => Array.IndexOf(AudioManager.Instance.se, c)).ToArray();
+    public static GameObject Named(string name) => Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == name);
+
+    public static T Find<T>() where T : Object => Object.FindObjectsOfType<T>().SingleOrDefault();
+
+    public static float X(string name) => Named(name).transform.localPosition.x;
+
+    /// <summary>The numbers of the sound effects played since the last call.</summary>
+    public static int[] Sounds()
+    {
+        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
+        var numbers = played.Select(c => Array.IndexOf(AudioManager.Instance.se, c)).ToArray();
+        played.Clear();
+        return numbers;
+    }
 }

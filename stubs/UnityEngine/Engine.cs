@@ -46,7 +46,8 @@ namespace UnityEngine
             }
         }
 
-        public static void Frame()
+        /// <summary>One frame; input, such as a button press, comes after Start and before Update.</summary>
+        public static void Frame(Action input = null)
         {
             Time.deltaTime = FrameTime;
             Time.time += FrameTime;
@@ -56,6 +57,7 @@ namespace UnityEngine
                 b.started = true;
                 Send(b, "Start");
             }
+            input?.Invoke();
             foreach (var b in Behaviours())
             {
                 Send(b, "Update");
