@@ -380,6 +380,24 @@ public class Moves : MonoBehaviour {
 
 
     /// <summary>
+    /// The item bar's slot n (1 to 10). Item n can be selected once taken (flag n) and until used
+    /// up (flag 20+n). The selection is flag 10+n with Waku n shown; the other nine are cleared.
+    /// </summary>
+    public void Itemselectno66(int n)
+    {
+        if (!FlagManager.Instance.flags[n] || FlagManager.Instance.flags[20 + n])
+        {
+            return;
+        }
+        GameObject[] waku = { Waku1, Waku2, Waku3, Waku4, Waku5, Waku6, Waku7, Waku8, Waku9, Waku10 };
+        for (int i = 1; i <= 10; i++)
+        {
+            FlagManager.Instance.flags[10 + i] = i == n;
+            waku[i - 1].SetActive(i == n);
+        }
+    }
+
+    /// <summary>
     /// Branch order matters. Once flag 113 is set, the first two branches take over, so the third
     /// branch, which consumes item 1, succeeds only once.
     /// </summary>
