@@ -81,7 +81,11 @@ public class AdmobBG : MonoBehaviour {
 	/// </summary>
 	public void HandleOnAdClosed(object sender, EventArgs args){
 		//再度リクエスト
-		RequestInterstitial2();
+		if(SingletonMonoBehaviour<GdManager>.Instance.gd[0] == true){
+			RequestInterstitialGD2();
+		}else{
+			RequestInterstitial2();
+		}
 		//ロード画面OFF
 		Load1.SetActive(false);
 		SingletonMonoBehaviour<FlagManager>.Instance.flags[150] = false;

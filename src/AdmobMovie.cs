@@ -39,6 +39,7 @@ public class AdmobMovie : MonoBehaviour {
 			this.interstitial.Destroy();
 		}
 		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 	}
@@ -49,6 +50,7 @@ public class AdmobMovie : MonoBehaviour {
 			this.interstitial.Destroy();
 		}
 		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
 		interstitial.LoadAd(request);
 	}

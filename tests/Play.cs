@@ -15,6 +15,7 @@ static class Play
     {
         Engine.Reset();
         MobileAds.requests.Clear();
+        MobileAds.shown.Clear();
         MobileAds.noFill = false;
         setup?.Invoke();
         Program.Begin();

@@ -1,8 +1,8 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api), which cannot be had here, and no
 // ad network is reached: a request fills at once unless a test's own call sets noFill, and Show
 // consumes the ad and raises OnAdClosed at once, as when the player closes it. Each ad keeps what
-// it was given, and MobileAds.requests every request made, where a test can read them; what they
-// do is said through Debug.Log.
+// it was given, and MobileAds keeps every request made and interstitial shown, where a test can
+// read them; what they do is said through Debug.Log.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +13,7 @@ namespace GoogleMobileAds.Api
     public static class MobileAds
     {
         public static readonly List<(string adUnitId, AdRequest request)> requests = new List<(string, AdRequest)>();
+        public static readonly List<string> shown = new List<string>();
         public static bool noFill;
 
         public static void Initialize(string appId) => Debug.Log("MobileAds: initialized " + appId);
@@ -88,7 +89,6 @@ namespace GoogleMobileAds.Api
     {
         public readonly string adUnitId;
         public bool loaded, destroyed;
-        public int shown;
         public event EventHandler<EventArgs> OnAdClosed;
 
         public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
@@ -103,7 +103,7 @@ namespace GoogleMobileAds.Api
                 return;
             }
             loaded = false;
-            shown++;
+            MobileAds.shown.Add(adUnitId);
             Debug.Log($"interstitial {adUnitId}: shown, then closed");
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
