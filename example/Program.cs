@@ -38,7 +38,6 @@ public static class Program
     /// <summary>The engine starting the game: the persistent managers, then the game scene.</summary>
     public static void Begin()
     {
-        seen.Clear();
         Engine.LoadSceneContent = Build;
         Add<GdManager>();
         Add<FlagManager>();
@@ -54,7 +53,7 @@ public static class Program
     }
 
     /// <summary>A scene's objects: game, title, or one with none of the game's scripts.</summary>
-    public static void Build(string name)
+    static void Build(string name)
     {
         scene = name;
         if (name == "title")
@@ -213,9 +212,6 @@ public static class Program
         {
             now["flag " + i] = flags[i] ? "set" : "cleared";
         }
-        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
-        now["sound"] = played.Count == 0 ? null : "sound " + string.Join(", ", played.Select(c => Array.IndexOf(AudioManager.Instance.se, c)));
-        played.Clear();
         var changed = now.Where(p => p.Value != (seen.TryGetValue(p.Key, out var last) ? last : Unseen(p.Key))).ToList();
         foreach (var state in new[] { "set", "cleared" })
         {
@@ -229,6 +225,12 @@ public static class Program
         {
             Console.WriteLine("  " + p.Value);
         }
+        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
+        if (played.Count > 0)
+        {
+            Console.WriteLine("  sound " + string.Join(", ", played.Select(c => Array.IndexOf(AudioManager.Instance.se, c))));
+        }
+        played.Clear();
         seen = now;
     }
 
