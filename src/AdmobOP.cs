@@ -18,8 +18,8 @@ public class AdmobOP : MonoBehaviour {
 		}else{
 			if(SingletonMonoBehaviour<GdManager>.Instance.gd[0] == true){
 				this.RequestInterstitialGD();
-				// Waits 8 s for the load. If the ad is not loaded by then, nothing is shown and no
-				// retry is made.
+				// Waits 8 s for the load. If the ad is not loaded by then, nothing is shown, nowload is
+				// hidden and no retry is made.
 				Invoke("admobads",8.0f);
 			}else{
 				this.RequestInterstitial();
@@ -31,6 +31,8 @@ public class AdmobOP : MonoBehaviour {
 	private void admobads(){
 		if (interstitial.IsLoaded()) {
 			interstitial.Show();
+		}else{
+			nowload.SetActive(false);
 		}
 	}
 	public void RequestInterstitial() {

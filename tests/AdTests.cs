@@ -106,12 +106,14 @@ public class AdTests
     }
 
     [Fact]
-    public void OpeningAdNotLoadedShowsNothing()
+    public void OpeningAdNotLoadedShowsNothingAndUncoversTheTitle()
     {
         Play.Begin(() => MobileAds.noFill = true);
-        Play.Do("load title", "wait 9");
-        Assert.Empty(MobileAds.shown);
+        Play.Do("load title", "wait 7.9");
         Assert.True(Play.Named("nowload").activeSelf);
+        Play.Do("wait 0.1");
+        Assert.Empty(MobileAds.shown);
+        Assert.False(Play.Named("nowload").activeSelf);
         Assert.Equal(1, Requests(OP));
     }
 
