@@ -225,13 +225,21 @@ public static class Program
         {
             Console.WriteLine("  " + p.Value);
         }
-        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
-        if (played.Count > 0)
+        var sounds = Sounds();
+        if (sounds.Length > 0)
         {
-            Console.WriteLine("  sound " + string.Join(", ", played.Select(c => Array.IndexOf(AudioManager.Instance.se, c))));
+            Console.WriteLine("  sound " + string.Join(", ", sounds));
         }
-        played.Clear();
         seen = now;
+    }
+
+    /// <summary>The numbers of the sound effects played since the last call.</summary>
+    public static int[] Sounds()
+    {
+        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
+        var numbers = played.Select(c => Array.IndexOf(AudioManager.Instance.se, c)).ToArray();
+        played.Clear();
+        return numbers;
     }
 
     /// <summary>What an object not seen before is taken to show: nothing worth a line.</summary>

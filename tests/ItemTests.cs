@@ -16,7 +16,7 @@ public class ItemTests
         Play.Do("Moves.Itemselectno66 9");
         Assert.Equal(new[] { 9 }, Selected());
         Assert.Equal(new[] { 9 }, Framed());
-        Assert.Equal(new[] { 1, 1 }, Play.Sounds());
+        Assert.Equal(new[] { 1, 1 }, Program.Sounds());
     }
 
     [Fact]

@@ -56,7 +56,7 @@ public class ManagerTests
         Play.Begin();
         AudioManager.Instance.PlaySE(31);
         AudioManager.Instance.PlaySE(4);
-        Assert.Equal(new[] { 31, 4 }, Play.Sounds());
+        Assert.Equal(new[] { 31, 4 }, Program.Sounds());
     }
 
     [Fact]

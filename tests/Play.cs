@@ -19,7 +19,7 @@ static class Play
         MobileAds.noFill = false;
         setup?.Invoke();
         Program.Begin();
-        Sounds();
+        Program.Sounds();
     }
 
     public static bool[] Flags => FlagManager.Instance.flags;
@@ -38,13 +38,4 @@ static class Play
     public static T Find<T>() where T : Object => Object.FindObjectsOfType<T>().SingleOrDefault();
 
     public static float X(string name) => Named(name).transform.localPosition.x;
-
-    /// <summary>The numbers of the sound effects played since the last call.</summary>
-    public static int[] Sounds()
-    {
-        var played = AudioManager.Instance.GetComponent<AudioSource>().played;
-        var numbers = played.Select(c => Array.IndexOf(AudioManager.Instance.se, c)).ToArray();
-        played.Clear();
-        return numbers;
-    }
 }

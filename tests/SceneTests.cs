@@ -27,11 +27,11 @@ public class SceneTests
 
         Play.Do("Moves.LRbox1no66");
         Assert.Equal(-182500f, Play.X("PanelRooms"));
-        Assert.Empty(Play.Sounds());
+        Assert.Empty(Program.Sounds());
         Play.Flags[119] = true;
         Play.Do("Moves.LRbox1no66");
         Assert.Equal(-197500f, Play.X("PanelRooms"));
-        Assert.Equal(new[] { 4 }, Play.Sounds());
+        Assert.Equal(new[] { 4 }, Program.Sounds());
     }
 
     [Fact]
@@ -50,7 +50,7 @@ public class SceneTests
         Play.Begin();
         Play.Do("Moves.Item9get1no66");
         Assert.True(Play.Flags[9] && Play.Flags[89]);
-        Assert.Equal(new[] { 1 }, Play.Sounds());
+        Assert.Equal(new[] { 1 }, Program.Sounds());
         Assert.Equal(62500f, Play.X("PanelItems"));
         Assert.Equal(-95000f, Play.X("PanelRooms"));
     }
@@ -61,10 +61,10 @@ public class SceneTests
         Play.Begin();
         Play.Do(Enumerable.Repeat("No66box3Answer.PushBotton1", 5).Concat(Enumerable.Repeat("No66box3Answer.PushBotton2", 8))
             .Concat(Enumerable.Repeat("No66box3Answer.PushBotton3", 3)).Append("No66box3Answer.AnswerButton").ToArray());
-        Assert.Equal(Enumerable.Repeat(3, 16).Append(5), Play.Sounds());
+        Assert.Equal(Enumerable.Repeat(3, 16).Append(5), Program.Sounds());
         Assert.Equal(0f, Play.X("PanelRooms"));
         Play.Do("No66box3Answer.PushBotton3", "No66box3Answer.AnswerButton");
-        Assert.Equal(new[] { 3, 4 }, Play.Sounds());
+        Assert.Equal(new[] { 3, 4 }, Program.Sounds());
         Assert.Equal(-102500f, Play.X("PanelRooms"));
     }
 
@@ -74,12 +74,12 @@ public class SceneTests
         Play.Begin();
         Play.Do("No66box2Answer.PushBotton1", "No66box2Answer.PushBotton1");
         Play.Do(Enumerable.Repeat("No66box2Answer.PushBotton2", 9).Concat(Enumerable.Repeat("No66box2Answer.PushBotton3", 5)).ToArray());
-        Play.Sounds();
+        Program.Sounds();
         Play.Do("No66box2Answer.AnswerButton");
-        Assert.Equal(new[] { 5 }, Play.Sounds());
+        Assert.Equal(new[] { 5 }, Program.Sounds());
         Play.Flags[109] = true;
         Play.Do("No66box2Answer.AnswerButton");
-        Assert.Equal(new[] { 4 }, Play.Sounds());
+        Assert.Equal(new[] { 4 }, Program.Sounds());
         Assert.Equal(-92500f, Play.X("PanelRooms"));
     }
 
@@ -93,7 +93,7 @@ public class SceneTests
         Assert.Same(box.boxPicture[1], dial.sprite);
         Play.Do("No66box4Answer.PushBotton1", "No66box4Answer.PushBotton1", "No66box4Answer.PushBotton1");
         Assert.Same(box.boxPicture[0], dial.sprite);
-        Assert.Equal(new[] { 26, 26, 26, 26 }, Play.Sounds());
+        Assert.Equal(new[] { 26, 26, 26, 26 }, Program.Sounds());
     }
 
     [Fact]
@@ -138,7 +138,7 @@ public class SceneTests
         Play.Begin();
         Play.Do("Moves.GameEnding2");
         Assert.False(AdmobHeader.bannerView.shown || AdmobFooter.bannerView.shown);
-        Assert.Equal(new[] { 18 }, Play.Sounds());
+        Assert.Equal(new[] { 18 }, Program.Sounds());
         Assert.Null(Play.Find<Moves>());
         Play.Do("wait 5.9");
         Assert.Equal("game", Program.scene);
