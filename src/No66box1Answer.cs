@@ -85,9 +85,9 @@ public class No66box1Answer : MonoBehaviour {
 	}
 	public void AnswerButton(){
 		//正解だったら
-		if(buttonNumber[0] == 3 && buttonNumber[1] == 2 && buttonNumber[2] == 1
-		   && buttonNumber[3] == 2 && buttonNumber[4] == 1 && buttonNumber[5] == 3
-		   && buttonNumber[6] == 1 && buttonNumber[7] == 3 && buttonNumber[8] == 2
+		if(buttonNumber[0] == NUMBER3 && buttonNumber[1] == NUMBER2 && buttonNumber[2] == NUMBER1
+		   && buttonNumber[3] == NUMBER2 && buttonNumber[4] == NUMBER1 && buttonNumber[5] == NUMBER3
+		   && buttonNumber[6] == NUMBER1 && buttonNumber[7] == NUMBER3 && buttonNumber[8] == NUMBER2
 		   && SingletonMonoBehaviour<FlagManager>.Instance.flags[108] == true ){
 			//フラグ立てて正解音がして004へ
 			SingletonMonoBehaviour<FlagManager>.Instance.flags[107] = true;

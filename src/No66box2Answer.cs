@@ -55,7 +55,7 @@ public class No66box2Answer : MonoBehaviour {
 	}
 	public void AnswerButton(){
 		//正解だったら
-		if(buttonNumber[0] == 2 && buttonNumber[1] == 9 && buttonNumber[2] == 5 && buttonNumber[3] == 0 && SingletonMonoBehaviour<FlagManager>.Instance.flags[109] == true ){
+		if(buttonNumber[0] == NUMBER2 && buttonNumber[1] == NUMBER9 && buttonNumber[2] == NUMBER5 && buttonNumber[3] == NUMBER0 && SingletonMonoBehaviour<FlagManager>.Instance.flags[109] == true ){
 			//正解音がして038へ
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
 			STAGE038();

@@ -78,15 +78,15 @@ public class No66box4Answer : MonoBehaviour {
     }
     public void AnswerButton()
     {
-        if (buttonNumber[0] == 1)
+        if (buttonNumber[0] == NUMBER1)
         {
-            if (buttonNumber[1] == 3)
+            if (buttonNumber[1] == NUMBER3)
             {
-                if (buttonNumber[2] == 1)
+                if (buttonNumber[2] == NUMBER1)
                 {
-                    if (buttonNumber[3] == 1)
+                    if (buttonNumber[3] == NUMBER1)
                     {
-                        if (buttonNumber[4] == 3)
+                        if (buttonNumber[4] == NUMBER3)
                         {
                             // With the right code but flags[107] unset, the failure sound plays
                             // and the panel stays put.
