@@ -53,24 +53,24 @@ public class AdmobBG : MonoBehaviour {
 	}
 	
 	public void RequestInterstitial2() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_bg_return";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_bg_return";
 		// The previous ad is destroyed before it is replaced, so only one instance is ever held.
 		// Each new instance gets its own OnAdClosed subscription.
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().Build();
 		this.interstitial.LoadAd(request);
 			
 	}
 	public void RequestInterstitialGD2() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_bg_return";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_bg_return";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
 		this.interstitial.LoadAd(request);

@@ -45,20 +45,20 @@ public class AdmobEND : MonoBehaviour {
 		interstitial.Show();
 	}
 	private void RequestInterstitial3() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_END";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_END";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 	}
 	private void RequestInterstitialGD3() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_END";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_END";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
 		interstitial.LoadAd(request);
 	}

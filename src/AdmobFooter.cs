@@ -14,9 +14,9 @@ public class AdmobFooter : MonoBehaviour {
 	
 	void Start(){
 		//バナー広告
-		string Banner_ID = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
+		string App_ID = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
 		// AdmobHeader makes the same Initialize call with the same app ID in its own Start.
-		MobileAds.Initialize(Banner_ID);
+		MobileAds.Initialize(App_ID);
 
 		if(SingletonMonoBehaviour<GdManager>.Instance.gd[0] == true){
 			RequestBannerGD2();

@@ -15,9 +15,9 @@ public class AdmobHeader : MonoBehaviour {
 
 	void Start(){
 		//バナー広告Start
-		string Banner_ID = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
+		string App_ID = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
 		// AdmobFooter makes the same Initialize call with the same app ID in its Start.
-		MobileAds.Initialize (Banner_ID);
+		MobileAds.Initialize (App_ID);
 
 		if(SingletonMonoBehaviour<GdManager>.Instance.gd[0] == true){
 			RequestBannerGD();

@@ -33,23 +33,23 @@ public class AdmobMovie : MonoBehaviour {
 	}
 	
 	private void RequestInterstitial4() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_Movie";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_Movie";
 		// The old ad is destroyed before it is replaced, so only one instance is held.
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 	}
 	
 	private void RequestInterstitialGD4() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_Movie";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_Movie";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
 		interstitial.LoadAd(request);

@@ -36,23 +36,23 @@ public class AdmobOP : MonoBehaviour {
 		}
 	}
 	public void RequestInterstitial() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_OP";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_OP";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
 		
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().Build();
 		this.interstitial.LoadAd(request);
 	}
 	public void RequestInterstitialGD() {
-		string A_Banner = "/NETWORK_CODE/no66Onsen_768x1024_OP";
+		string AdsID = "/NETWORK_CODE/no66Onsen_768x1024_OP";
 		if (this.interstitial != null) {
 			this.interstitial.Destroy();
 		}
 		
-		this.interstitial = new InterstitialAd(A_Banner);
+		this.interstitial = new InterstitialAd(AdsID);
 		this.interstitial.OnAdClosed += this.HandleOnAdClosed;
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
 		this.interstitial.LoadAd(request);
