@@ -29,7 +29,7 @@ public class AdmobHeader : MonoBehaviour {
 		//AdUnitIDを設定する
 		string AdsID = Android_Banner;
 			
-		//AdMobを作る(7)
+		//AdMobを作る
 		bannerView = new BannerView(AdsID, AdSize.Banner, AdPosition.Top);
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
@@ -38,7 +38,7 @@ public class AdmobHeader : MonoBehaviour {
 		//AdUnitIDを設定する
 		string AdsID = Android_Banner;
 		
-		//AdMobを作る(7)
+		//AdMobを作る
 		bannerView = new BannerView(AdsID, AdSize.Banner, AdPosition.Top);
 		// "npa" = "1" requests non-personalised ads when gd[0] is true.
 		AdRequest request = new AdRequest.Builder().AddExtra("npa", "1").Build();
